@@ -142,12 +142,12 @@ namespace FebKlientRemove
             // given.
             strReverseGuid = GetReverseGuid(strGuid);
 
-            SysDrive = Environment.GetFolderPath(Environment.SpecialFolder.System);
-            // The System folder path starts with its drive root, so the first three characters
-            // give "C:\" from "C:\Windows\System32".
-            SysDrive = SysDrive.Substring(0, 3);
             try
             {
+                SysDrive = Environment.GetFolderPath(Environment.SpecialFolder.System);
+                // The System folder path starts with its drive root, so the first three characters
+                // give "C:\" from "C:\Windows\System32".
+                SysDrive = SysDrive.Substring(0, 3);
                 {
                     String strFullFile;
 
@@ -465,9 +465,6 @@ namespace FebKlientRemove
 
             HKLM = Microsoft.Win32.Registry.LocalMachine;
             String strFullpath;
-            String SysDrive;
-            SysDrive = Environment.GetFolderPath(Environment.SpecialFolder.System);
-            SysDrive = SysDrive.Substring(0, 3);
             {
                 {
                     // CommonApplicationData is the all-users data folder, so removing this folder
