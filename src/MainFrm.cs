@@ -17,7 +17,7 @@ namespace FebKlientRemove
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainFrm_Load(object sender, EventArgs e)
         {
 
             // Program always sets this to empty, so the form acts only when the button is pressed.
@@ -304,7 +304,7 @@ namespace FebKlientRemove
         /// desktop shortcuts and the vendor registry keys. It reports completion whatever the
         /// outcome, because every step swallows its own exceptions.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnStart_Click(object sender, EventArgs e)
         {
             Microsoft.Win32.RegistryKey HKLM;
             String strKey;
