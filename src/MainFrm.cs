@@ -458,9 +458,9 @@ namespace FebKlientRemove
                                                                                 });
             // A code that is not installed costs only a series of caught exceptions, so the whole
             // list can be run on any machine.
-            foreach (var strGuid1 in lstGuid)
+            foreach (var strGuid in lstGuid)
             {
-                Remove_ProductsByGuid(strGuid: strGuid1);
+                Remove_ProductsByGuid(strGuid);
             }
 
             HKLM = Microsoft.Win32.Registry.LocalMachine;
