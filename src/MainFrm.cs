@@ -149,10 +149,6 @@ namespace FebKlientRemove
                 // give "C:\" from "C:\Windows\System32".
                 SysDrive = SysDrive.Substring(0, 3);
                 {
-                    String strFullFile;
-
-                    strFullFile = SysDrive + "Windows\\Installer\\" + strGuid;
-
                     System.IO.FileInfo fi = new System.IO.FileInfo(SysDrive + "Windows\\Installer\\" + strGuid + "\\ARPPRODUCTICON.EXE");
                     // Setting Normal clears the read-only flag so that Delete can succeed. This
                     // runs before the Exists test, so when the file or its folder is absent,
@@ -611,8 +607,6 @@ namespace FebKlientRemove
             {
             }
 
-            Microsoft.Win32.RegistryKey HKCR;
-            HKCR = Microsoft.Win32.Registry.ClassesRoot;
             // This is shown even when steps failed, since no step reports its errors.
             MessageBox.Show("Done..");
 
