@@ -148,16 +148,14 @@ namespace FebKlientRemove
                 // The System folder path starts with its drive root, so the first three characters
                 // give "C:\" from "C:\Windows\System32".
                 SysDrive = SysDrive.Substring(0, 3);
+                System.IO.FileInfo fi = new System.IO.FileInfo(SysDrive + "Windows\\Installer\\" + strGuid + "\\ARPPRODUCTICON.EXE");
+                // Setting Normal clears the read-only flag so that Delete can succeed. This
+                // runs before the Exists test, so when the file or its folder is absent,
+                // setting the attributes throws and the empty catch skips the delete.
+                fi.Attributes = System.IO.FileAttributes.Normal;
+                if (fi.Exists)
                 {
-                    System.IO.FileInfo fi = new System.IO.FileInfo(SysDrive + "Windows\\Installer\\" + strGuid + "\\ARPPRODUCTICON.EXE");
-                    // Setting Normal clears the read-only flag so that Delete can succeed. This
-                    // runs before the Exists test, so when the file or its folder is absent,
-                    // setting the attributes throws and the empty catch skips the delete.
-                    fi.Attributes = System.IO.FileAttributes.Normal;
-                    if (fi.Exists)
-                    {
-                        fi.Delete();
-                    }
+                    fi.Delete();
                 }
 
             }
@@ -168,12 +166,10 @@ namespace FebKlientRemove
             try
             {
                 strKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\InstallShield_" + strGuid;
-                {
-                    // DeleteSubKeyTree throws when the key does not exist, which is the usual case
-                    // for a product that was never installed here. The catch turns that into a
-                    // no-op.
-                    HKLM.DeleteSubKeyTree(strKey);
-                }
+                // DeleteSubKeyTree throws when the key does not exist, which is the usual case
+                // for a product that was never installed here. The catch turns that into a
+                // no-op.
+                HKLM.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -183,9 +179,7 @@ namespace FebKlientRemove
                 // S-1-5-18 is the LocalSystem account, under which per-machine installs are
                 // recorded.
                 strKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Installer\\UserData\\S-1-5-18\\Products\\" + strReverseGuid;
-                {
-                    HKLM.DeleteSubKeyTree(strKey);
-                }
+                HKLM.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -194,9 +188,7 @@ namespace FebKlientRemove
             try
             {
                 strKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\InstallShield Uninstall Information\\" + strGuid;
-                {
-                    HKLM.DeleteSubKeyTree(strKey);
-                }
+                HKLM.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -206,9 +198,7 @@ namespace FebKlientRemove
             try
             {
                 strKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + strGuid;
-                {
-                    HKLM.DeleteSubKeyTree(strKey);
-                }
+                HKLM.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -221,9 +211,7 @@ namespace FebKlientRemove
                 // The Features and Products keys under HKCR are named by the packed code, not the
                 // braced one.
                 strKey = "Installer\\Features\\" + strReverseGuid;
-                {
-                    HKCR.DeleteSubKeyTree(strKey);
-                }
+                HKCR.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -231,9 +219,7 @@ namespace FebKlientRemove
             try
             {
                 strKey = "Installer\\Products\\" + strReverseGuid;
-                {
-                    HKCR.DeleteSubKeyTree(strKey);
-                }
+                HKCR.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -247,9 +233,7 @@ namespace FebKlientRemove
                 // The Wow6432Node paths reach the 32-bit registry view on 64-bit Windows, where a
                 // 32-bit installer keeps its records.
                 strKey = "SOFTWARE\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Installer\\UserData\\S-1-5-18\\Products\\" + strReverseGuid;
-                {
-                    HKLM.DeleteSubKeyTree(strKey);
-                }
+                HKLM.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -258,9 +242,7 @@ namespace FebKlientRemove
             try
             {
                 strKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Installer\\UserData\\S-1-5-18\\Products\\" + strReverseGuid;
-                {
-                    HKLM.DeleteSubKeyTree(strKey);
-                }
+                HKLM.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -270,9 +252,7 @@ namespace FebKlientRemove
             try
             {
                 strKey = "Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + strGuid;
-                {
-                    HKLM.DeleteSubKeyTree(strKey);
-                }
+                HKLM.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -282,9 +262,7 @@ namespace FebKlientRemove
             try
             {
                 strKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + strGuid;
-                {
-                    HKLM.DeleteSubKeyTree(strKey);
-                }
+                HKLM.DeleteSubKeyTree(strKey);
             }
             catch (Exception)
             {
@@ -461,84 +439,80 @@ namespace FebKlientRemove
 
             HKLM = Microsoft.Win32.Registry.LocalMachine;
             String strFullpath;
+            // CommonApplicationData is the all-users data folder, so removing this folder
+            // affects every account on the machine.
+            strFullpath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\FebdokSetup";
+            try
             {
+                if (System.IO.Directory.Exists(strFullpath))
                 {
-                    // CommonApplicationData is the all-users data folder, so removing this folder
-                    // affects every account on the machine.
-                    strFullpath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\FebdokSetup";
-                    try
-                    {
-                        if (System.IO.Directory.Exists(strFullpath))
-                        {
-                            // A recursive delete stops at the first file it cannot remove, such as
-                            // one that is in use or marked read-only. Files removed before that
-                            // point stay removed, and the rest remain.
-                            System.IO.Directory.Delete(strFullpath, true);
-                        }
-                    }
-                    catch (Exception)
-                    {
-                    }
-
-
-                    strFullpath = Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles) + "\\Febdok";
-                    try
-                    {
-                        if (System.IO.Directory.Exists(strFullpath))
-                        {
-                            System.IO.Directory.Delete(strFullpath, true);
-                        }
-                    }
-                    catch (Exception)
-                    {
-                    }
-
-
-                    try
-                    {
-                        string strCommonAppData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
-                        // The licence file sits in a Febdok folder under CommonApplicationData,
-                        // separate from FebdokSetup above, so it is deleted on its own.
-                        if (System.IO.File.Exists(strCommonAppData + "\\Febdok\\FebDokLicense.lic"))
-                        {
-                            System.IO.File.Delete(strCommonAppData + "\\Febdok\\FebDokLicense.lic");
-                        }
-
-                    }
-                    catch (Exception)
-                    {
-                    }
-
-
-                    try
-                    {
-                        string strCommonDesktop;
-                        string strDesktop;
-
-                        strCommonDesktop = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
-                        // Desktop is the running user's own desktop, and CommonDesktopDirectory is
-                        // the one shared by all users; a shortcut may be on either.
-                        strDesktop = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-
-                        // Both shortcuts share one try block, so if deleting the user's shortcut
-                        // throws, the all-users shortcut is left in place.
-                        if (System.IO.File.Exists(strDesktop + "\\FEBDOK.lnk"))
-                        {
-                            System.IO.File.Delete(strDesktop + "\\FEBDOK.lnk");
-                        }
-
-                        if (System.IO.File.Exists(strCommonDesktop + "\\FEBDOK.lnk"))
-                        {
-                            System.IO.File.Delete(strCommonDesktop + "\\FEBDOK.lnk");
-                        }
-
-                    }
-                    catch (Exception)
-                    {
-                    }
-
+                    // A recursive delete stops at the first file it cannot remove, such as
+                    // one that is in use or marked read-only. Files removed before that
+                    // point stay removed, and the rest remain.
+                    System.IO.Directory.Delete(strFullpath, true);
                 }
             }
+            catch (Exception)
+            {
+            }
+
+
+            strFullpath = Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles) + "\\Febdok";
+            try
+            {
+                if (System.IO.Directory.Exists(strFullpath))
+                {
+                    System.IO.Directory.Delete(strFullpath, true);
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+
+            try
+            {
+                string strCommonAppData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
+                // The licence file sits in a Febdok folder under CommonApplicationData,
+                // separate from FebdokSetup above, so it is deleted on its own.
+                if (System.IO.File.Exists(strCommonAppData + "\\Febdok\\FebDokLicense.lic"))
+                {
+                    System.IO.File.Delete(strCommonAppData + "\\Febdok\\FebDokLicense.lic");
+                }
+
+            }
+            catch (Exception)
+            {
+            }
+
+
+            try
+            {
+                string strCommonDesktop;
+                string strDesktop;
+
+                strCommonDesktop = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
+                // Desktop is the running user's own desktop, and CommonDesktopDirectory is
+                // the one shared by all users; a shortcut may be on either.
+                strDesktop = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+
+                // Both shortcuts share one try block, so if deleting the user's shortcut
+                // throws, the all-users shortcut is left in place.
+                if (System.IO.File.Exists(strDesktop + "\\FEBDOK.lnk"))
+                {
+                    System.IO.File.Delete(strDesktop + "\\FEBDOK.lnk");
+                }
+
+                if (System.IO.File.Exists(strCommonDesktop + "\\FEBDOK.lnk"))
+                {
+                    System.IO.File.Delete(strCommonDesktop + "\\FEBDOK.lnk");
+                }
+
+            }
+            catch (Exception)
+            {
+            }
+
 
 
 

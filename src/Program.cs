@@ -12,20 +12,16 @@ namespace FebKlientRemove
         [STAThread]
         static void Main(String[] args)
         {
-            {
-                Application.EnableVisualStyles();
-                Application.SetCompatibleTextRenderingDefault(false);
-                var frm = new MainFrm();
-                {
-                    frm.strCmdGuid = "";
-                }
-                // ShowDialog blocks until the form closes, so Close and Dispose run only after the
-                // user has finished.
-                frm.ShowDialog();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            var frm = new MainFrm();
+            frm.strCmdGuid = "";
+            // ShowDialog blocks until the form closes, so Close and Dispose run only after the
+            // user has finished.
+            frm.ShowDialog();
                
-                frm.Close();
-                frm.Dispose();
-            }
+            frm.Close();
+            frm.Dispose();
         }
     }
 }
